@@ -241,7 +241,7 @@ namespace ControlLibrary
                 InputForm_To_ParametersValue();
 
                 //on effectue les test !
-                Parameters.check(ref _vInfo);
+                Parameters.check(out _vInfo);
 
                 Cursor = Cursors.Default;
 

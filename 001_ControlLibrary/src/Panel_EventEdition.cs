@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
 using ClassLibrary;
-using ClassLibrary.Parameters;
+using Values = ClassLibrary.Parameters.Values;
 
 namespace ControlLibrary
 {
