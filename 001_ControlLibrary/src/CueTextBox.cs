@@ -18,7 +18,7 @@ namespace ControlLibrary
             _cue.BackColor = SystemColors.Window;
             _cue.Dock = DockStyle.Fill;
             _cue.Cursor = Cursors.IBeam;
-            _cue.Click += delegate { Focus(); };
+            _cue.MouseDown += delegate { Focus(); };
             Controls.Add(_cue);
         }
 

@@ -207,7 +207,7 @@ namespace ControlLibrary
 
                 Process unitconvert = new Process();
 
-                string filename = "\"" + Parameters.Values.localPath_nConvert + "\"";
+                string filename = Parameters.Values.localPath_nConvert;
                 ProcessStartInfo info = new ProcessStartInfo(filename, arguments);
                 // Redirecting standard error requires UseShellExecute to be false.
                 info.UseShellExecute = false;

@@ -486,8 +486,8 @@ namespace ControlLibrary
                 // The path is made relative to the web root with a "..//" prefix. Example: with
                 // root C:\App and image C:\App\img\m\a.png, the result is "..//img//m//a.png". A
                 // path outside the root keeps its full form.
-                _marker.Img_Medium = imgPath.Replace(Parameters.Values.localPath_Root + "\\", "");
-                _marker.Img_Medium = _marker.Img_Medium.Replace("\\", "//");
+                _marker.Img_Medium = imgPath.Replace(Parameters.Values.localPath_Root + Path.DirectorySeparatorChar, "");
+                _marker.Img_Medium = _marker.Img_Medium.Replace(Path.DirectorySeparatorChar.ToString(), "//");
                 _marker.Img_Medium = _marker.Img_Medium.Insert(0, "..//");
                 _marker.MediumWidth = width;
                 _marker.MediumHeight = height;
@@ -516,8 +516,8 @@ namespace ControlLibrary
                     pictureBoxLoadImage(pictureBox_Small, imgPath);
                     // Same conversion as the medium path: C:\App\img\s\a.png under root C:\App
                     // gives "..//img//s//a.png".
-                    _marker.Img_Small = imgPath.Replace(Parameters.Values.localPath_Root + "\\", "");
-                    _marker.Img_Small = _marker.Img_Small.Replace("\\", "//");
+                    _marker.Img_Small = imgPath.Replace(Parameters.Values.localPath_Root + Path.DirectorySeparatorChar, "");
+                    _marker.Img_Small = _marker.Img_Small.Replace(Path.DirectorySeparatorChar.ToString(), "//");
                     _marker.Img_Small = _marker.Img_Small.Insert(0, "..//");
                     _marker.SmallHeight = height;
                     _marker.SmallWidth = width;
