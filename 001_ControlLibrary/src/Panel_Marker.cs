@@ -93,6 +93,7 @@ namespace ControlLibrary
                 categoryList1.UpdateUI();
                 eventList.UpdateUI();
                 panel_GenerateThumb1.UpdateUI();
+                panel_EventEdition1.UpdateUI();
             }
             catch (Exception e)
             {

@@ -256,6 +256,7 @@ namespace MyGoogleMap
             // 
             resources.ApplyResources(this.toolStripMenuItem_SaveAs, "toolStripMenuItem_SaveAs");
             this.toolStripMenuItem_SaveAs.Name = "toolStripMenuItem_SaveAs";
+            this.toolStripMenuItem_SaveAs.Click += new System.EventHandler(this.toolStripMenuItem_SaveAs_Click);
             // 
             // toolStripSeparator3
             // 
@@ -328,6 +329,7 @@ namespace MyGoogleMap
             this.toolStripMenuItem_English.Name = "toolStripMenuItem_English";
             resources.ApplyResources(this.toolStripMenuItem_English, "toolStripMenuItem_English");
             this.toolStripMenuItem_English.Tag = "en-US";
+            this.toolStripMenuItem_English.Click += new System.EventHandler(this.toolStripMenuItem_Language_Click);
             // 
             // toolStripMenuItem_French
             // 
@@ -335,6 +337,7 @@ namespace MyGoogleMap
             this.toolStripMenuItem_French.Name = "toolStripMenuItem_French";
             resources.ApplyResources(this.toolStripMenuItem_French, "toolStripMenuItem_French");
             this.toolStripMenuItem_French.Tag = "fr-FR";
+            this.toolStripMenuItem_French.Click += new System.EventHandler(this.toolStripMenuItem_Language_Click);
             // 
             // toolStripMenuItem_Parameters
             // 
@@ -346,6 +349,7 @@ namespace MyGoogleMap
             // 
             resources.ApplyResources(this.toolStripMenuItem_Categories, "toolStripMenuItem_Categories");
             this.toolStripMenuItem_Categories.Name = "toolStripMenuItem_Categories";
+            this.toolStripMenuItem_Categories.Click += new System.EventHandler(this.toolStripMenuItem_Categories_Click);
             // 
             // toolStripMenuItem_Help
             // 

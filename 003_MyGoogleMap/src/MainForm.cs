@@ -116,6 +116,8 @@ namespace MyGoogleMap
             Parameters.Values.MarkerList = new List<Marker>();          // Create the list of markers
             Parameters.Values.Categories = new List<string>();          // Create the list of categories
             Parameters.Values.PARAM_LANGUAGE = Thread.CurrentThread.CurrentUICulture.Name;       //current language
+            this.checkLanguage();
+            this.UpdateUI();
             this._currentMarker = new Marker();         // It creates one new Marker object in order to always create a clone.
             // Going through the property starts the Save item disabled and builds the first title.
             this.FileModified = false; //Changes the status : onFile (True)  OffFile (false)
@@ -175,6 +177,7 @@ namespace MyGoogleMap
                 this.toolStripMenuItem_English.Text = res_man.GetString("toolStripMenuItem_English.Text");
                 this.toolStripMenuItem_Parameters.Text = res_man.GetString("toolStripMenuItem_Parameters.Text");
                 this.toolStripMenuItem_Categories.Text = res_man.GetString("toolStripMenuItem_Categories.Text");
+                this.toolStripMenuItem_Help.Text = res_man.GetString("toolStripMenuItem_Help.Text");
                 this.ToolStripMenuItem_LogFile.Text = res_man.GetString("ToolStripMenuItem_LogFile.Text");
                 this.toolStripMenuItem_DeleteMarker.Text = res_man.GetString("toolStripMenuItem_DeleteMarker.Text");
                 this.linkLabel_AddMarker.Text = Parameters.Values.RM.GetString("Label_AddMarker");

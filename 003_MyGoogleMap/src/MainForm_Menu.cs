@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using ClassLibrary;
 using ControlLibrary;
@@ -24,8 +26,8 @@ namespace MyGoogleMap
             {
                 if (saveAs)
                 {
-                    // With saveAs, the user picks a new path first. newMap also replaces the map
-                    // page and empties the category list.
+                    // With saveAs, the user picks a new path first. newMap also creates the project
+                    // folders and replaces the map page.
                     this.newMap();
                 }
                 if (string.Empty != Parameters.Values.localPath_UserFileName)
@@ -126,7 +128,6 @@ namespace MyGoogleMap
                     // Overwrites any existing map page with a copy of the base page.
                     File.Copy(Parameters.Values.localPath_GoogleMap_Base, Parameters.Values.localPath_GoogleMap, true);
                     this._currentMarker = new Marker();
-                    Parameters.Values.Categories = new List<string>();
                     return DialogResult.OK;
                 }
                 return DialogResult.Cancel;
@@ -156,6 +157,7 @@ namespace MyGoogleMap
                             this.FileModified = false;
                             this._currentMarker = null;
                             Parameters.Values.MarkerList.Clear();
+                            Parameters.Values.Categories = new List<string>();
                             this.listBoxUpdateDataSource();
                             this.toolStripMenuItem_Parameters.Enabled = true;
                             this.toolStripMenuItem_Save.Enabled = true;
@@ -257,6 +259,11 @@ namespace MyGoogleMap
         {
             this.Save(false);
         }
+
+        private void toolStripMenuItem_SaveAs_Click(object sender, EventArgs e)
+        {
+            this.Save(true);
+        }
         #endregion
 
         #region Display
@@ -350,6 +357,35 @@ namespace MyGoogleMap
                 Properties.Settings.Default.Save();
                 this.FileModified = true;
             }
+        }
+
+        private void toolStripMenuItem_Categories_Click(object sender, EventArgs e)
+        {
+            this.panel_Marker_onConfigCategoriesClick();
+        }
+
+        /// <summary>
+        /// Switches the interface to the language of the clicked item (its Tag), kept for the
+        /// next start.
+        /// </summary>
+        private void toolStripMenuItem_Language_Click(object sender, EventArgs e)
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo((string)((ToolStripMenuItem)sender).Tag);
+            Parameters.Values.PARAM_LANGUAGE = Thread.CurrentThread.CurrentUICulture.Name;
+            Properties.Settings.Default.Language = Parameters.Values.PARAM_LANGUAGE;
+            Properties.Settings.Default.Save();
+            this.checkLanguage();
+            this.UpdateUI();
+        }
+
+        /// <summary>
+        /// Checks the item of the language in force alone; any language but French is shown as
+        /// English, as in the Parameters dialog.
+        /// </summary>
+        private void checkLanguage()
+        {
+            this.toolStripMenuItem_French.Checked = (string)this.toolStripMenuItem_French.Tag == Parameters.Values.PARAM_LANGUAGE;
+            this.toolStripMenuItem_English.Checked = !this.toolStripMenuItem_French.Checked;
         }
 
         private void logFileToolStripMenuItem_Click(object sender, EventArgs e)
