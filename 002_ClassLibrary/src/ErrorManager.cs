@@ -43,8 +43,8 @@ namespace ClassLibrary
             // The timestamp in the file name gives each run its own file, and its
             // yyyy-MM-dd_HH-mm-ss form sorts by name in time order, which Clean relies on.
             flog = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
-            Parameters.Values.localPath_File_Log = Parameters.Values.localPath_Dir_Tmp +
-                    "\\" + Application.ProductName + "_" + flog + ".trace";
+            Parameters.Values.localPath_File_Log = Path.Combine(Parameters.Values.localPath_Dir_Tmp,
+                    Application.ProductName + "_" + flog + ".trace");
             // Clears anything logged before initialisation, such as entries WriteLog added while
             // log was null.
             log = new List<string>();

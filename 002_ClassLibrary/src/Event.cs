@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace ClassLibrary
@@ -146,6 +147,13 @@ namespace ClassLibrary
             }
         }
         /// <summary>
+        /// Format des dates de dateString : jour, mois, année
+        /// </summary>
+        private string dateFormat
+        {
+            get { return "dd" + _dateSep + "MM" + _dateSep + "yyyy"; }
+        }
+        /// <summary>
         /// L'événement possède-t-il un lien hypertexte ?
         /// </summary>
         public bool isLink
@@ -221,21 +229,21 @@ namespace ClassLibrary
             _link = lien;
             //traitement de la date, la date de début est avant le "-" et, si il y a une période, la date de fin est celle après le "-"
             string st = " - ";
-            // Only " - " with spaces marks a period; a bare "-" is left inside the date so dates
-            // like 05-03-2014 still parse.
+            // Only " - " with spaces marks a period; a bare "-" is left inside the date.
             int pos = date.IndexOf(st);
             if (pos != -1) //il y a une période
             {
                 string my_begind = date.Substring(0, pos);
-                // TryParse uses the current culture and leaves the field at DateTime.MinValue when
-                // parsing fails, which isPeriod reads as "no period" for an end date.
-                DateTime.TryParse(my_begind, out _dateBegin);
+                // Dates are read as dateString writes them, day first, whatever the culture; a
+                // failed parse leaves DateTime.MinValue, which isPeriod reads as "no period" for an
+                // end date.
+                DateTime.TryParseExact(my_begind, dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out _dateBegin);
                 string my_endd = date.Substring(pos + st.Length);
-                DateTime.TryParse(my_endd, out _dateEnd);
+                DateTime.TryParseExact(my_endd, dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out _dateEnd);
             }
             else //il n'y a pas de période
             {
-                DateTime.TryParse(date, out _dateBegin);
+                DateTime.TryParseExact(date, dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out _dateBegin);
                 // Year 1 here is what isPeriod and dateString test for.
                 _dateEnd = new DateTime(1, 1, 1); //dateEnd sera null standardisé si l'événement n'est pas sur une période
             }

@@ -231,8 +231,59 @@ namespace MyGoogleMap
             }
         }
 
+        /// <summary>
+        /// Brings the published map (Dataset.js and the images) back from the FTP server
+        /// </summary>
         private void toolStripMenuItem_Import_Click(object sender, EventArgs e)
         {
+            try
+            {
+                bool proceed;
+                bool rslt = this.AutoSaveDialog(out proceed);
+                if (rslt)
+                {
+                    if (proceed)
+                    {
+                        List<string> categories;
+                        List<Marker> markers;
+                        if (!FTPUtility.DownLoad(Parameters.Values.ServerPath_DataSet, Parameters.Values.localPath_DataSet)
+                            || !MarkerDatasetConverter.Dataset_To_Marker(new FileInfo(Parameters.Values.localPath_DataSet), out categories, out markers))
+                        {
+                            throw new Exception("Import of " + Parameters.Values.ServerPath_DataSet + " failed");
+                        }
+                        // The file lists "display all" first and "uncategorized" last: neither is a
+                        // category of the project.
+                        string displayAll = categories[0];
+                        string uncategorized = categories[categories.Count - 1];
+                        categories.RemoveAt(categories.Count - 1);
+                        categories.RemoveAt(0);
+                        foreach (Marker marker in markers)
+                        {
+                            marker.categories.RemoveAll(c => c == displayAll || c == uncategorized);
+                            string small = Path.GetFileName(marker.Img_Small);
+                            string medium = Path.GetFileName(marker.Img_Medium);
+                            if (small != string.Empty)
+                                FTPUtility.DownLoadImg(Path.Combine(Parameters.Values.ServerPath_Small, small), Path.Combine(Parameters.Values.localPath_Small, small));
+                            if (medium != string.Empty)
+                                FTPUtility.DownLoadImg(Path.Combine(Parameters.Values.ServerPath_Medium, medium), Path.Combine(Parameters.Values.localPath_Medium, medium));
+                        }
+                        Parameters.Values.MarkerList = markers;
+                        Parameters.Values.Categories = categories;
+                        this.linkLabel_AddMarker.Enabled = true;
+                        this.panel_Marker.SetListCategorie(Parameters.Values.Categories);
+                        this.listBoxUpdateDataSource();
+                        this.FileModified = true;
+                    }
+                }
+                else
+                {
+                    throw new Exception("AutoSaveDialog failed");
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorManager.WriteLog("MainForm_Menu", "toolStripMenuItem_Import_Click", ex, Parameters.Values.RM.GetString("MenuImport_Error"));
+            }
         }
 
         /// <summary>
@@ -284,8 +335,20 @@ namespace MyGoogleMap
             }
         }
 
+        /// <summary>
+        /// Shows the published map
+        /// </summary>
         private void toolStripMenuItem_Online_Click(object sender, EventArgs e)
         {
+            try
+            {
+                // The page's web address: its server path on the FTP server's host.
+                Process.Start("http://" + new Uri("ftp://" + Parameters.Values.FTPServer).Host + "/" + Parameters.Values.ServerPath_GoogleMap.Replace("\\", "/"));
+            }
+            catch (Exception ex)
+            {
+                ErrorManager.WriteLog("MainForm_Menu", "toolStripMenuItem_Online_Click", ex);
+            }
         }
         #endregion
 
