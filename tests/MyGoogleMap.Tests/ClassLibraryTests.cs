@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using ClassLibrary;
 using Xunit;
 
@@ -88,6 +91,77 @@ namespace MyGoogleMap.Tests
             Assert.Equal(new List<string> { "A" }, m.categories);
             Assert.Single(m.events);
             Assert.Equal("E", m.events[0].title);
+        }
+    
+        [Fact]
+        public void DataSet_RunByNode_GivesBackEachMarker()
+        {
+            TestSupport.InitProgram();
+            TestSupport.NewProject("paris");
+            Parameters.Values.Categories.AddRange(new[] { "Parks", "Museums" });
+            Marker tower = new Marker();
+            tower.title = "Tower";
+            tower.lat = 48.8584f;
+            tower.lng = 2.2945f;
+            tower.Img_Small = "..//_Small//tower_small.jpg";
+            tower.Img_Medium = "..//_Medium//tower_med.jpg";
+            tower.categories.Add("Museums");
+            tower.events.Add(newEvent("Opening", "http://example.org/x", new DateTime(1889, 3, 31), new DateTime(1, 1, 1)));
+            tower.events.Add(newEvent("Works", "", new DateTime(2014, 3, 5), new DateTime(2014, 4, 25)));
+            Marker garden = new Marker();
+            garden.title = "Garden";
+            garden.lat = -33.5f;
+            garden.lng = 151.25f;
+            garden.Img_Small = "..//_Small//garden_small.jpg";
+            Parameters.Values.MarkerList.AddRange(new[] { tower, garden });
+
+            Assert.True(MarkerDatasetConverter.Markers_To_DataSet());
+
+            string script = "var vm = require('vm'), fs = require('fs'), c = {}; vm.createContext(c);" +
+                "vm.runInContext(fs.readFileSync(process.argv[1], 'utf8'), c);" +
+                "vm.runInContext('console.log(listCategorie.join(\\'|\\'));" +
+                "listMarker.forEach(function (m) { console.log([m.lat, m.lng, m.img, m.cat.join(), m.html].join(\\'|\\')); })', Object.assign(c, { console: console }));";
+            ProcessStartInfo info = new ProcessStartInfo("node", "-e \"" + script + "\" " + Parameters.Values.localPath_DataSet);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            string[] lines;
+            using (Process node = Process.Start(info))
+            {
+                lines = node.StandardOutput.ReadToEnd().Trim().Split('\n');
+                node.WaitForExit();
+            }
+
+            Assert.Equal("Display all|Parks|Museums|Uncategorized", lines[0]);
+            Assert.Equal(3, lines.Length);
+            string[] t = lines[1].Split(new[] { '|' }, 5);
+            Assert.Equal(new[] { "48.8584", "2.2945", "..//_Small//tower_small.jpg", "2" }, t.Take(4));
+            Assert.Equal("<div id='titre' dir='ltr'><b>Tower</b></div><div id='img' dir='ltr'><img src='..//_Medium//tower_med.jpg'></div>" +
+                "<div id='description' dir='ltr'>(31/03/1889) <a href='http://example.org/x' target='_blank'>Opening</a></div>" +
+                "<div id='description' dir='ltr'>(05/03/2014 - 25/04/2014) <a>Works</a></div>", t[4]);
+            string[] g = lines[2].Split(new[] { '|' }, 5);
+            Assert.Equal(new[] { "-33.5", "151.25", "..//_Small//garden_small.jpg", "3", "<div id='titre' dir='ltr'><b>Garden</b></div>" }, g);
+        }
+
+        [Fact]
+        public void TraceLog_IsWrittenInTheTempFolder_AndCleanKeepsTheTenNewest()
+        {
+            // Under the test host, Application.ProductName names the calling assembly: the one
+            // ErrorManager reads is ClassLibrary's product (MyGoogleMap's in the program).
+            string product = typeof(ErrorManager).Assembly.GetCustomAttribute<System.Reflection.AssemblyProductAttribute>().Product;
+            string folder = Path.GetTempPath() + product;
+            Parameters.Values.localPath_Dir_Tmp = folder;
+            Directory.CreateDirectory(folder);
+            for (int i = 0; i < 12; i++)
+                File.WriteAllText(Path.Combine(folder, product + "_2000-01-01_00-00-" + i.ToString("00") + ".trace"), "");
+
+            ErrorManager.InitLog();
+            ErrorManager.WriteLog("ClassLibraryTests", "TraceLog", new Exception("boom"));
+            ErrorManager.CloseLog();
+            ErrorManager.Clean();
+
+            Assert.Equal(folder, Path.GetDirectoryName(Parameters.Values.localPath_File_Log));
+            Assert.Contains("boom", File.ReadAllText(Parameters.Values.localPath_File_Log));
+            Assert.Equal(10, Directory.GetFiles(folder, product + "*.trace").Length);
         }
     }
 }
