@@ -23,7 +23,8 @@ google.maps.Map = function (element, options) {
     this.zoom = options.zoom;
     this.listeners = {};
     this.markers = [];
-    element.style.position = element.style.position || "relative";
+    if (getComputedStyle(element).position == "static")
+        element.style.position = "relative";
     element.style.overflow = "hidden";
     this.setCenter(options.center);
 };
