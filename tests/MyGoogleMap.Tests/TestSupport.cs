@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -88,7 +89,7 @@ namespace MyGoogleMap.Tests
             timer.Interval = 200;
             timer.Tick += delegate
             {
-                foreach (Form f in new List<Form>(EnumerateForms()))
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal && f.Visible)
                         answer(f);
             };
@@ -109,12 +110,6 @@ namespace MyGoogleMap.Tests
                 }
                 ClickButton(c, words);
             }
-        }
-
-        private static IEnumerable<Form> EnumerateForms()
-        {
-            foreach (Form f in Application.OpenForms)
-                yield return f;
         }
     }
 
