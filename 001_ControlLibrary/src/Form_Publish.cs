@@ -130,7 +130,8 @@ namespace ControlLibrary
                 }
 
                 // On failure the progress panel is swapped for the error panel with its retry and
-                // settings links; on success the dialog closes itself.
+                // settings links; on success the dialog closes itself with OK, so that the caller
+                // saves the published flags.
                 if (success == false)
                 {
                     this.Invoke(new MethodInvoker(delegate { panel_msg.Visible = false;
@@ -140,7 +141,7 @@ namespace ControlLibrary
                 }
                 else
                 {
-                    this.Invoke(new MethodInvoker(delegate { Close(); }));
+                    this.Invoke(new MethodInvoker(delegate { DialogResult = DialogResult.OK; Close(); }));
                 }
             }
             catch (Exception ex)

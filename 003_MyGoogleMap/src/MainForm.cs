@@ -200,6 +200,7 @@ namespace MyGoogleMap
         private void listBoxUpdateDataSource()
         {
             this.listBox_Marker.DataSource = null;
+            ((CurrencyManager)this.BindingContext[Parameters.Values.MarkerList]).Refresh();
             this.listBox_Marker.DataSource = Parameters.Values.MarkerList;
             this.listBox_Marker.DisplayMember = "Title";
             this.listBox_Marker.ValueMember = "Self";

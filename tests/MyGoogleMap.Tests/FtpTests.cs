@@ -55,21 +55,27 @@ namespace MyGoogleMap.Tests
             }
         }
 
-        /// <summary>File > Publish's dialog; returns whether it showed its error panel.</summary>
-        private static bool publish()
+        /// <summary>
+        /// File > Publish's dialog, or show when given; returns whether the dialog showed its error
+        /// panel.
+        /// </summary>
+        private static bool publish(System.Action show = null)
         {
             bool failed = false;
-            using (Form_Publish frm = new Form_Publish(Parameters.Values.MarkerList))
             using (TestSupport.AnswerDialogs(f =>
             {
-                if (TestSupport.Get<Panel>(frm, "panel_Error").Visible)
+                if (f is Form_Publish && TestSupport.Get<Panel>(f, "panel_Error").Visible)
                 {
                     failed = true;
                     f.Close();
                 }
             }))
             {
-                frm.ShowDialog();
+                if (show != null)
+                    show();
+                else
+                    using (Form_Publish frm = new Form_Publish(Parameters.Values.MarkerList))
+                        frm.ShowDialog();
             }
             return failed;
         }
@@ -92,21 +98,23 @@ namespace MyGoogleMap.Tests
         }
 
         [Fact]
-        public void Publish_UploadsImagesAndProjectFiles_AndFlagsMarkers()
+        public void Publish_UploadsImagesAndProjectFiles_AndSavesTheMarkersAsPublished()
         {
             using (FtpServer server = new FtpServer())
+            using (MainForm form = TestSupport.ShowMainForm())
             {
-                TestSupport.InitProgram();
                 makeProject();
                 server.SetParameters();
                 check();
 
-                Assert.False(publish());
+                Assert.False(publish(() => TestSupport.Call(form, "toolStripMenuItem_Publish_Click", null, null)));
 
                 foreach (string file in new[] { "_Small/tower_small.jpg", "_Medium/tower_med.jpg", "_Small/garden_small.jpg",
                     "_Medium/garden_med.jpg", "paris/Dataset.js", "paris/MyGoogleMap.html" })
                     Assert.True(File.Exists(Path.Combine(server.Root, "maps", file)), file);
-                Assert.All(Parameters.Values.MarkerList, m => Assert.True(m.published));
+                UserObject saved = XMLSerialisation.Load<UserObject>(Parameters.Values.localPath_UserFile);
+                Assert.Equal(2, saved.MarkerList.Count);
+                Assert.All(saved.MarkerList, m => Assert.True(m.published));
             }
         }
 

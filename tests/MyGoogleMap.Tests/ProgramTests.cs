@@ -103,5 +103,45 @@ namespace MyGoogleMap.Tests
                 Assert.Contains("listCategorie.push(\"Parks\");", File.ReadAllText(Path.Combine(Path.GetDirectoryName(newPath), "second", "Dataset.js")));
             }
         }
+
+        [Fact]
+        public void DeleteMarker_TheLastOne_LeavesTheFirstInTheList()
+        {
+            using (MainForm form = TestSupport.ShowMainForm())
+            {
+                TestSupport.Call(form, "linkLabel_AddMarker_LinkClicked", null, null);
+                TestSupport.Call(form, "linkLabel_AddMarker_LinkClicked", null, null);
+                ListBox list = TestSupport.Get<ListBox>(form, "listBox_Marker");
+                Assert.Equal(1, list.SelectedIndex);
+
+                using (TestSupport.AnswerDialogs(f => TestSupport.ClickButton(f, "Yes")))
+                    TestSupport.Call(form, "contextMenuStrip_ListBoxMarker_ItemClicked", null, null);
+
+                Assert.False(TestSupport.HasLoggedException());
+                Assert.Equal(new[] { "New marker" }, Parameters.Values.MarkerList.Select(m => m.title));
+                Assert.Equal(new[] { "New marker" }, list.Items.Cast<object>().Select(list.GetItemText));
+                Assert.EndsWith("*", form.Text);
+            }
+        }
+
+        [Fact]
+        public void New_OnAMapWithAMarker_EmptiesTheListAndWritesTheFile()
+        {
+            using (MainForm form = TestSupport.ShowMainForm())
+            {
+                TestSupport.Call(form, "linkLabel_AddMarker_LinkClicked", null, null);
+                string newPath = Path.Combine(TestSupport.NewTempDir(), "fresh.mgm");
+                TestSupport.Get<SaveFileDialog>(form, "saveFileDialog_MGM").FileName = newPath;
+
+                // No to saving the modified map, then Save in the file dialog.
+                using (TestSupport.AnswerDialogs(f => TestSupport.ClickButton(f, "No", "Save")))
+                    TestSupport.Get<ToolStripMenuItem>(form, "toolStripMenuItem_New").PerformClick();
+
+                Assert.False(TestSupport.HasLoggedException());
+                Assert.Empty(Parameters.Values.MarkerList);
+                Assert.Empty(TestSupport.Get<ListBox>(form, "listBox_Marker").Items);
+                Assert.True(File.Exists(newPath));
+            }
+        }
     }
 }
