@@ -55,6 +55,14 @@ namespace MyGoogleMap.Tests
             }
         }
 
+        /// <summary>The project, with the server's folders made by Check.</summary>
+        private static void makeCheckedProject(FtpServer server)
+        {
+            makeProject();
+            server.SetParameters();
+            check();
+        }
+
         /// <summary>
         /// File > Publish's dialog, or show when given; returns whether the dialog showed its error
         /// panel.
@@ -103,9 +111,7 @@ namespace MyGoogleMap.Tests
             using (FtpServer server = new FtpServer())
             using (MainForm form = TestSupport.ShowMainForm())
             {
-                makeProject();
-                server.SetParameters();
-                check();
+                makeCheckedProject(server);
 
                 Assert.False(publish(() => TestSupport.Call(form, "toolStripMenuItem_Publish_Click", null, null)));
 
@@ -124,9 +130,7 @@ namespace MyGoogleMap.Tests
             using (FtpServer server = new FtpServer())
             {
                 TestSupport.InitProgram();
-                makeProject();
-                server.SetParameters();
-                check();
+                makeCheckedProject(server);
                 server.SetParameters("wrong");
 
                 Assert.True(publish());
@@ -142,9 +146,7 @@ namespace MyGoogleMap.Tests
             using (FtpServer server = new FtpServer())
             using (MainForm form = TestSupport.ShowMainForm())
             {
-                makeProject();
-                server.SetParameters();
-                check();
+                makeCheckedProject(server);
                 publish();
                 foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Parameters.Values.localPath_UserFile), "*.jpg", SearchOption.AllDirectories))
                     File.Delete(file);
