@@ -187,6 +187,8 @@ namespace ClassLibrary
         /// <returns>est-ce que le téléchargement a fonctionné</returns>
         public static bool DownLoad(string relative_server_File_Path, string local_FileDest_path)
         {
+            FtpWebResponse fwrres = null;
+            StreamWriter LocalStreamWriter = null;
             try
             {
                 Uri newUri = createURI(Parameters.Values.FTPServer, relative_server_File_Path);
@@ -196,7 +198,7 @@ namespace ClassLibrary
                 tReq.Credentials = new NetworkCredential(Parameters.Values.Login, Parameters.Values.MDP);
 
                 // open a response to really download our stuff 
-                FtpWebResponse fwrres = (FtpWebResponse)tReq.GetResponse();
+                fwrres = (FtpWebResponse)tReq.GetResponse();
                 Stream FTP_ResponseStream = fwrres.GetResponseStream();
 
                 StreamReader stmReader = new StreamReader(FTP_ResponseStream, Encoding.UTF8);
@@ -207,7 +209,7 @@ namespace ClassLibrary
                 stmReader.Close();
                 fwrres.Close();
 
-                StreamWriter LocalStreamWriter = new StreamWriter(local_FileDest_path);
+                LocalStreamWriter = new StreamWriter(local_FileDest_path);
                 LocalStreamWriter.Write(LocalString);
                 LocalStreamWriter.Close();
 
@@ -222,6 +224,10 @@ namespace ClassLibrary
             catch (Exception ex)
             {
                 ErrorManager.WriteLog("FTPUtility", "DownLoad", ex);
+                if (fwrres != null)
+                    fwrres.Close();
+                if (LocalStreamWriter != null)
+                    LocalStreamWriter.Close();
                 return false;
             }
         }
@@ -234,6 +240,8 @@ namespace ClassLibrary
         /// <returns>est-ce que le téléchargement a fonctionné</returns>
         public static bool DownLoadImg(string relative_server_File_Path, string local_FileDest_path)
         {
+            FtpWebResponse fwrres = null;
+            FileStream outputStream = null;
             try
             {
                 Uri newUri = createURI(Parameters.Values.FTPServer, relative_server_File_Path);
@@ -245,7 +253,7 @@ namespace ClassLibrary
                 tReq.Credentials = new NetworkCredential(Parameters.Values.Login, Parameters.Values.MDP);
 
                 // open a response to really download our stuff 
-                FtpWebResponse fwrres = (FtpWebResponse)tReq.GetResponse();
+                fwrres = (FtpWebResponse)tReq.GetResponse();
                 Stream responseStream = fwrres.GetResponseStream();
 
                 long cl = fwrres.ContentLength;
@@ -254,7 +262,7 @@ namespace ClassLibrary
                 int readCount;
                 byte[] buffer = new byte[bufferSize];
 
-                FileStream outputStream = new System.IO.FileStream(local_FileDest_path, System.IO.FileMode.Create);
+                outputStream = new System.IO.FileStream(local_FileDest_path, System.IO.FileMode.Create);
                 // Copies in 4096-byte blocks until Read returns 0 at end of stream.
                 readCount = responseStream.Read(buffer, 0, bufferSize);
 
@@ -278,6 +286,10 @@ namespace ClassLibrary
             catch (Exception ex)
             {
                 ErrorManager.WriteLog("FTPUtility", "DownLoad", ex);
+                if (fwrres != null)
+                    fwrres.Close();
+                if (outputStream != null)
+                    outputStream.Close();
                 return false;
             }
         }
@@ -294,6 +306,8 @@ namespace ClassLibrary
         /// <returns></returns>
         public static bool Upload(string local_File_Path,  string FTPPath, string fileName)
         {
+            FileStream sourceStream = null;
+            Stream requestStream = null;
             try
             {
                 Uri newUri_toDest = createURI(Parameters.Values.FTPServer, Path.Combine(FTPPath, fileName));
@@ -307,14 +321,14 @@ namespace ClassLibrary
                 ftpRequest.KeepAlive = false;
 
                 // Copy the contents of the file to the request stream.
-                FileStream sourceStream = File.OpenRead(local_File_Path);
+                sourceStream = File.OpenRead(local_File_Path);
 
                 // Loads the whole file in memory; a single Read is assumed to fill the buffer.
                 byte[] fileContents = new byte[sourceStream.Length];
 
                 sourceStream.Read(fileContents, 0, fileContents.Length);
                 sourceStream.Close();
-                Stream requestStream = ftpRequest.GetRequestStream();
+                requestStream = ftpRequest.GetRequestStream();
                
                 requestStream.Write(fileContents, 0, fileContents.Length);
                 requestStream.Close();
@@ -332,6 +346,10 @@ namespace ClassLibrary
             catch (Exception ex)
             {
                 ErrorManager.WriteLog("Services.cs", "FTP_UploadFile", ex);
+                if (sourceStream != null)
+                    sourceStream.Close();
+                if (requestStream != null)
+                    requestStream.Close();
                 return false;
             }
         }

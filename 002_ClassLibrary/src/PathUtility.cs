@@ -43,8 +43,8 @@ namespace ClassLibrary
         }
 
         /// <summary>
-        /// First segment before any separator; a path with no separator comes back unchanged.
-        /// Backslash is tried first, e.g. "host\a/b" gives "host".
+        /// First segment before any separator; a path with no separator comes back unchanged,
+        /// e.g. "host\a/b" and "host/a\b" give "host" on Windows.
         /// </summary>
         public static string getRoot(string path)
         {
@@ -53,7 +53,7 @@ namespace ClassLibrary
             int j = path.IndexOf(Path.AltDirectorySeparatorChar);
 
 
-            int index = i > -1 ? i : j;
+            int index = i > -1 && (j == -1 || i < j) ? i : j;
 
             if(index > -1)
                 return path.Substring(0, index);

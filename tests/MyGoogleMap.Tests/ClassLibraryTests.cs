@@ -100,7 +100,7 @@ namespace MyGoogleMap.Tests
             TestSupport.NewProject("paris");
             Parameters.Values.Categories.AddRange(new[] { "Parks", "Museums" });
             Marker tower = new Marker();
-            tower.title = "Tower";
+            tower.title = "Tower \"Eiffel\"";
             tower.lat = 48.8584f;
             tower.lng = 2.2945f;
             tower.Img_Small = "..//_Small//tower_small.jpg";
@@ -135,11 +135,43 @@ namespace MyGoogleMap.Tests
             Assert.Equal(3, lines.Length);
             string[] t = lines[1].Split(new[] { '|' }, 5);
             Assert.Equal(new[] { "48.8584", "2.2945", "..//_Small//tower_small.jpg", "2" }, t.Take(4));
-            Assert.Equal("<div id='titre' dir='ltr'><b>Tower</b></div><div id='img' dir='ltr'><img src='..//_Medium//tower_med.jpg'></div>" +
+            Assert.Equal("<div id='titre' dir='ltr'><b>Tower \"Eiffel\"</b></div><div id='img' dir='ltr'><img src='..//_Medium//tower_med.jpg'></div>" +
                 "<div id='description' dir='ltr'>(31/03/1889) <a href='http://example.org/x' target='_blank'>Opening</a></div>" +
                 "<div id='description' dir='ltr'>(05/03/2014 - 25/04/2014) <a>Works</a></div>", t[4]);
             string[] g = lines[2].Split(new[] { '|' }, 5);
             Assert.Equal(new[] { "-33.5", "151.25", "..//_Small//garden_small.jpg", "3", "<div id='titre' dir='ltr'><b>Garden</b></div>" }, g);
+        }
+
+        [Fact]
+        public void DataSet_ReadBack_GivesBackQuotesNewLinesAndMarkersWithoutMediumImage()
+        {
+            TestSupport.InitProgram();
+            TestSupport.NewProject("paris");
+            // Read back as File > Import reads it, with the server folder set.
+            Parameters.Values.ServerRootFolder = "maps";
+            Parameters.Values.Categories.Add("Say \"hi\"");
+            Marker tower = new Marker();
+            tower.title = "Tower \"Eiffel\"\nParis";
+            tower.Img_Small = "..//_Small//tower_small.jpg";
+            tower.categories.Add("Say \"hi\"");
+            tower.events.Add(newEvent("Built \"1889\"", "", new DateTime(1889, 3, 31), new DateTime(1, 1, 1)));
+            Marker garden = new Marker();
+            garden.title = "Garden";
+            garden.Img_Small = "..//_Small//garden_small.jpg";
+            Parameters.Values.MarkerList.AddRange(new[] { tower, garden });
+            Assert.True(MarkerDatasetConverter.Markers_To_DataSet());
+
+            List<string> categories;
+            List<Marker> markers;
+            Assert.True(MarkerDatasetConverter.Dataset_To_Marker(new FileInfo(Parameters.Values.localPath_DataSet), out categories, out markers));
+
+            Assert.Equal(new[] { "Display all", "Say \"hi\"", "Uncategorized" }, categories);
+            Assert.Equal(new[] { "Tower \"Eiffel\"\nParis", "Garden" }, markers.Select(m => m.title));
+            Assert.Equal(new[] { "Say \"hi\"" }, markers[0].categories);
+            Assert.Equal("Built \"1889\"", Assert.Single(markers[0].events).title);
+            Assert.Equal("..//_Small//garden_small.jpg", markers[1].Img_Small);
+            // The file just read can be written again at once.
+            Assert.True(MarkerDatasetConverter.Markers_To_DataSet());
         }
 
         [Fact]
