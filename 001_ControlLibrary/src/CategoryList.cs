@@ -202,7 +202,13 @@ namespace ControlLibrary
         /// <para>Output : None</para>
         public void clear()
         {
+            // The removed category rows are disposed, so their handles are released.
+            Control[] items = new Control[flowLayoutPanel1.Controls.Count];
+            flowLayoutPanel1.Controls.CopyTo(items, 0);
             flowLayoutPanel1.Controls.Clear();
+            foreach (Control item in items)
+                if (item != this.linkLabel_AddCat)
+                    item.Dispose();
             // Clearing also removes the link label, so it is put back; new categories are then
             // appended after it.
             flowLayoutPanel1.Controls.Add(this.linkLabel_AddCat);

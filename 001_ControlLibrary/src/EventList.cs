@@ -107,7 +107,12 @@ namespace ControlLibrary
         /// <para>Output : None</para>
         public void clear()
         {
+            // The removed items are disposed, so their handles are released.
+            Control[] items = new Control[this.flowLayoutPanel1.Controls.Count];
+            this.flowLayoutPanel1.Controls.CopyTo(items, 0);
             this.flowLayoutPanel1.Controls.Clear();
+            foreach (Control item in items)
+                item.Dispose();
             addItemNewEvent();
         }
 
@@ -416,6 +421,7 @@ namespace ControlLibrary
                     if (item != null && flowLayoutPanel1.Controls.Contains(item))
                     {
                         flowLayoutPanel1.Controls.Remove(item);
+                        item.Dispose();
                         setHighlightMaxWidth();
                     }
                     else

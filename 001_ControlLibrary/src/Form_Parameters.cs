@@ -289,6 +289,9 @@ namespace ControlLibrary
             catch (Exception ex)
             {
                 ErrorManager.WriteLog("Form_Parameters", "button_Check_Click", ex);
+                Cursor = Cursors.Default;
+                this.Enabled = true;
+                this.label_info.Visible = false;
             }
         }
 

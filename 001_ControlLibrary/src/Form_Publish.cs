@@ -147,6 +147,11 @@ namespace ControlLibrary
             catch (Exception ex)
             {
                 ClassLibrary.ErrorManager.WriteLog("Form_Publish", "backgroundWorker1_DoWork", ex);
+                // A failed step shows the error panel too, with its retry and settings links.
+                this.Invoke(new MethodInvoker(delegate { panel_msg.Visible = false;
+                    panel_Error.Visible = true;
+                    progressBar1.Visible = false;
+                }));
             }
         }
 
@@ -154,6 +159,7 @@ namespace ControlLibrary
         {
             Form_Parameters f = new Form_Parameters(0);
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         private void linkLabel_TryAgain_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

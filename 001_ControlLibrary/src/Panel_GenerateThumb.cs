@@ -79,10 +79,8 @@ namespace ControlLibrary
                 else
                     numericUpDown_MediumHeight.Value = MediumHeight;
 
-                // Out-of-range small widths fall back to Default_SmallHeight, not to a width
-                // default.
                 if (SmallWidth < numericUpDown_SmallWidth.Minimum || SmallWidth > numericUpDown_SmallWidth.Maximum)
-                    numericUpDown_SmallWidth.Value = Parameters.Values.Default_SmallHeight;
+                    numericUpDown_SmallWidth.Value = Parameters.Values.Default_SmallWidth;
                 else
                     numericUpDown_SmallWidth.Value = SmallWidth;
 
@@ -291,11 +289,12 @@ namespace ControlLibrary
 
                     textBox_Small.Text = file.Name.Replace(file.Extension, "");
 
-                    // The bitmap is only read for its size and is not disposed here.
+                    // The bitmap is only read for its size, then disposed to release the file.
                     System.Drawing.Image image = new System.Drawing.Bitmap(textBox_ImagePath.Text);
 
                     ow = image.Width;
                     oh = image.Height;
+                    image.Dispose();
                 }
 
             }

@@ -200,8 +200,8 @@ namespace ControlLibrary
                     result = pictureBoxLoadImage(pictureBox_Small, pathImg);
                 else
                     pictureBox_Small.Image = null;
-                // The medium image is only tried if the small one loaded, so a failed small load
-                // leaves the medium box as it was.
+                // The medium image is only tried if the small one loaded; a failed small load
+                // clears the medium box.
                 if (result)
                 {
                     pathImg = string.Empty;
@@ -212,6 +212,8 @@ namespace ControlLibrary
                     else
                         pictureBox_Medium.Image = null;
                 }
+                else
+                    pictureBox_Medium.Image = null;
                 // The border is drawn only when the box is empty, so an empty slot stays visible
                 // and clickable.
                 if (pictureBox_Small.Image != null)
@@ -305,7 +307,7 @@ namespace ControlLibrary
             // The event is removed from the marker only; the list control removes its own entry
             // before raising this.
             _marker.removeEventByID(guid);
-            toolStripButton_SaveMarker.Image = Properties.Resources.SaveNotif_16x16;
+            modified();
         }
 
         /// <summary>Affiche une image dans le controle photobox indiqué par le chemin</summary>
@@ -486,10 +488,11 @@ namespace ControlLibrary
                 pictureBoxLoadImage(pictureBox_Medium, imgPath);
                 // The path is made relative to the web root with a "..//" prefix. Example: with
                 // root C:\App and image C:\App\img\m\a.png, the result is "..//img//m//a.png". A
-                // path outside the root keeps its full form.
+                // path outside the root keeps its full form, with no prefix.
                 _marker.Img_Medium = imgPath.Replace(Parameters.Values.localPath_Root + Path.DirectorySeparatorChar, "");
                 _marker.Img_Medium = _marker.Img_Medium.Replace(Path.DirectorySeparatorChar.ToString(), "//");
-                _marker.Img_Medium = _marker.Img_Medium.Insert(0, "..//");
+                if (!Path.IsPathRooted(_marker.Img_Medium))
+                    _marker.Img_Medium = _marker.Img_Medium.Insert(0, "..//");
                 _marker.MediumWidth = width;
                 _marker.MediumHeight = height;
                 modified();
@@ -519,7 +522,8 @@ namespace ControlLibrary
                     // gives "..//img//s//a.png".
                     _marker.Img_Small = imgPath.Replace(Parameters.Values.localPath_Root + Path.DirectorySeparatorChar, "");
                     _marker.Img_Small = _marker.Img_Small.Replace(Path.DirectorySeparatorChar.ToString(), "//");
-                    _marker.Img_Small = _marker.Img_Small.Insert(0, "..//");
+                    if (!Path.IsPathRooted(_marker.Img_Small))
+                        _marker.Img_Small = _marker.Img_Small.Insert(0, "..//");
                     _marker.SmallHeight = height;
                     _marker.SmallWidth = width;
                     modified();

@@ -106,6 +106,25 @@ namespace MyGoogleMap.Tests
         }
 
         [Fact]
+        public void Check_WithNoProjectOpen_LeavesTheDialogReady()
+        {
+            using (FtpServer server = new FtpServer())
+            {
+                TestSupport.InitProgram();
+                Parameters.Values.localPath_UserFile = null;
+                server.SetParameters();
+                using (Form_Parameters frm = new Form_Parameters(0))
+                {
+                    frm.Show();
+                    TestSupport.Get<Button>(frm, "button_Check").PerformClick();
+
+                    Assert.True(frm.Enabled);
+                    Assert.False(TestSupport.Get<Label>(frm, "label_info").Visible);
+                }
+            }
+        }
+
+        [Fact]
         public void Publish_UploadsImagesAndProjectFiles_AndSavesTheMarkersAsPublished()
         {
             using (FtpServer server = new FtpServer())
