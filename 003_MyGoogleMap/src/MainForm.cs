@@ -195,15 +195,16 @@ namespace MyGoogleMap
         /// <summary>
         /// Setting DataSource to null first forces the ListBox to rebind. Reassigning the same
         /// List&lt;Marker&gt; instance would not refresh the items after the list changed. "Title"
-        /// and "Self" must match property names on Marker.
+        /// and "Self" must match property names on Marker; they are set before DataSource, since
+        /// setting them afterwards drops the selection of the first row under Mono.
         /// </summary>
         private void listBoxUpdateDataSource()
         {
             this.listBox_Marker.DataSource = null;
             ((CurrencyManager)this.BindingContext[Parameters.Values.MarkerList]).Refresh();
-            this.listBox_Marker.DataSource = Parameters.Values.MarkerList;
             this.listBox_Marker.DisplayMember = "Title";
             this.listBox_Marker.ValueMember = "Self";
+            this.listBox_Marker.DataSource = Parameters.Values.MarkerList;
         }
         #endregion
 
@@ -352,6 +353,8 @@ namespace MyGoogleMap
 
                             // Select the last element on the list box
                             this.listBox_Marker.SelectedIndex = nextIndex;
+                            this.FileModified = true;
+                            this.Text = this._caption;
                         }
                     }
                     else
@@ -359,8 +362,6 @@ namespace MyGoogleMap
                         throw new Exception("(Marker)listBox_Marker.SelectedItem is null");
                     }
                 }
-                this.FileModified = true;
-                this.Text = this._caption;
             }
             catch (Exception ex)
             {                
@@ -444,6 +445,7 @@ namespace MyGoogleMap
                 this.panel_Marker.SetListCategorie(Parameters.Values.Categories);
                 this.FileModified = true;
             }
+            frm.Dispose();
         }
 
         /// <summary>

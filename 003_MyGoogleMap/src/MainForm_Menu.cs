@@ -37,8 +37,9 @@ namespace MyGoogleMap
                     // The project file is written before the markers are converted.
                     XMLSerialisation.Save<UserObject>(Parameters.Values.localPath_UserFile, userObject);
                     rslt = MarkerDatasetConverter.Markers_To_DataSet();
-                    // Cleared unless a step throws, even when Markers_To_DataSet returns false.
-                    this.FileModified = false;
+                    // Cleared only when the markers were converted too.
+                    if (rslt)
+                        this.FileModified = false;
                     this.mruMenuManager.Add(Parameters.Values.localPath_UserFile);
                 }
                 else
@@ -81,8 +82,8 @@ namespace MyGoogleMap
                     DialogResult answer = MessageBox.Show(this, msg, Parameters.Values.RM.GetString("MB_Save3"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                     if (answer == DialogResult.Yes)
                     {
-                        this.Save(false);
-                        proceed = true;
+                        // A failed save keeps the current project.
+                        proceed = this.Save(false);
                     }
                     else if (answer == DialogResult.No)
                     {
@@ -297,9 +298,11 @@ namespace MyGoogleMap
             Form_Publish frm = new Form_Publish(Parameters.Values.MarkerList);
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
+                frm.Dispose();
                 this.Save(false);
                 return;
             }
+            frm.Dispose();
             if (frm.TryAgain)
             {
                 this.toolStripMenuItem_Publish_Click(null, null);
@@ -420,6 +423,7 @@ namespace MyGoogleMap
                 Properties.Settings.Default.Save();
                 this.FileModified = true;
             }
+            frm.Dispose();
         }
 
         private void toolStripMenuItem_Categories_Click(object sender, EventArgs e)

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -105,6 +107,34 @@ namespace MyGoogleMap.Tests
         }
 
         [Fact]
+        public void Open_ThenSaveMarker_KeepsTheEditOfTheShownMarker()
+        {
+            using (MainForm form = TestSupport.ShowMainForm())
+            {
+                string path = TestSupport.NewProject("paris");
+                Marker m = new Marker();
+                m.title = "Garden";
+                m.Img_Small = "..//_Small//garden_small.jpg";
+                using (Bitmap bitmap = new Bitmap(36, 36))
+                    bitmap.Save(Path.Combine(Parameters.Values.localPath_Small, "garden_small.jpg"), ImageFormat.Jpeg);
+                Parameters.Values.MarkerList.Add(m);
+                UserObject saved = new UserObject();
+                saved.getParameters();
+                XMLSerialisation.Save<UserObject>(path, saved);
+                TestSupport.Get<OpenFileDialog>(form, "openFileDialog_MGM").FileName = path;
+
+                using (TestSupport.AnswerDialogs(f => TestSupport.ClickButton(f, "Open")))
+                    TestSupport.Get<ToolStripMenuItem>(form, "toolStripMenuItem_Open").PerformClick();
+                Panel_Marker panel = TestSupport.Get<Panel_Marker>(form, "panel_Marker");
+                TestSupport.Get<CueTextBox>(panel, "cueTextBox_Title").Text = "Park";
+                TestSupport.Get<ToolStripButton>(panel, "toolStripButton_SaveMarker").PerformClick();
+
+                Assert.False(TestSupport.HasLoggedException());
+                Assert.Equal(new[] { "Park" }, Parameters.Values.MarkerList.Select(x => x.title));
+            }
+        }
+
+        [Fact]
         public void DeleteMarker_TheLastOne_LeavesTheFirstInTheList()
         {
             using (MainForm form = TestSupport.ShowMainForm())
@@ -141,6 +171,27 @@ namespace MyGoogleMap.Tests
                 Assert.Empty(Parameters.Values.MarkerList);
                 Assert.Empty(TestSupport.Get<ListBox>(form, "listBox_Marker").Items);
                 Assert.True(File.Exists(newPath));
+            }
+        }
+
+        [Fact]
+        public void New_WhenSavingTheModifiedMapFails_KeepsTheMapAndItsUnsavedMark()
+        {
+            using (MainForm form = TestSupport.ShowMainForm())
+            {
+                string path = TestSupport.NewProject("paris");
+                TestSupport.Call(form, "linkLabel_AddMarker_LinkClicked", null, null);
+                // The project folder, where Dataset.js goes, is gone.
+                Directory.Delete(Parameters.Values.localPath_Project, true);
+                TestSupport.Get<SaveFileDialog>(form, "saveFileDialog_MGM").FileName = Path.Combine(TestSupport.NewTempDir(), "fresh.mgm");
+
+                // Yes to saving the modified map, then Save in the file dialog if it opens.
+                using (TestSupport.AnswerDialogs(f => TestSupport.ClickButton(f, "Yes", "Save")))
+                    TestSupport.Get<ToolStripMenuItem>(form, "toolStripMenuItem_New").PerformClick();
+
+                Assert.Equal(path, Parameters.Values.localPath_UserFile);
+                Assert.Single(Parameters.Values.MarkerList);
+                Assert.EndsWith("*", form.Text);
             }
         }
     }
