@@ -256,7 +256,6 @@ namespace ClassLibrary
                 fwrres = (FtpWebResponse)tReq.GetResponse();
                 Stream responseStream = fwrres.GetResponseStream();
 
-                long cl = fwrres.ContentLength;
                 int bufferSize = 4096;
 
                 int readCount;

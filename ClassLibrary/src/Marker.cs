@@ -110,8 +110,6 @@ namespace ClassLibrary
             }
             m.Img_Small = Img_Small;
             m.Img_Medium = Img_Medium;
-            m.Img_Small = Img_Small;
-            m.Img_Medium = Img_Medium;
             m.lat = lat;
             m.lng = lng;
             m.MediumHeight = MediumHeight;
