@@ -89,7 +89,7 @@ namespace ControlLibrary
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.panel_HighLight);
             this.Name = "EventItem";
-            this.Click += new System.EventHandler(this.UserConstrol_Click);
+            this.Click += new System.EventHandler(this.UserControl_Click);
             this.MouseEnter += new System.EventHandler(this.UserControl_MouseEnter);
             this.MouseLeave += new System.EventHandler(this.UserControl_MouseLeave);
             this.contextMenuStrip1.ResumeLayout(false);

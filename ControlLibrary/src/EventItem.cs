@@ -147,7 +147,7 @@ namespace ControlLibrary
                 onSelect(_id);
         }
 
-        private void UserConstrol_Click(object sender, EventArgs e)
+        private void UserControl_Click(object sender, EventArgs e)
         {
         }
 

@@ -117,7 +117,7 @@ namespace ControlLibrary
             // 
             resources.ApplyResources(this.textBox_Small, "textBox_Small");
             this.textBox_Small.Name = "textBox_Small";
-            this.textBox_Small.TextChanged += new System.EventHandler(this.textBox_small_TextChanged);
+            this.textBox_Small.TextChanged += new System.EventHandler(this.textBox_Small_TextChanged);
             // 
             // label8
             // 
@@ -180,7 +180,7 @@ namespace ControlLibrary
             // 
             resources.ApplyResources(this.textBox_Medium, "textBox_Medium");
             this.textBox_Medium.Name = "textBox_Medium";
-            this.textBox_Medium.TextChanged += new System.EventHandler(this.textBox_InfoBulle_TextChanged);
+            this.textBox_Medium.TextChanged += new System.EventHandler(this.textBox_Medium_TextChanged);
             // 
             // numericUpDown_MediumHeight
             // 

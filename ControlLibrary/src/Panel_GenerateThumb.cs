@@ -27,8 +27,8 @@ namespace ControlLibrary
         [Description(""), Category("Configuration"), Browsable(true)]
         public event OnPathDefined onPathDefined;
 
-        private int ow = 0;
-        private int oh = 0;
+        private int originalWidth = 0;
+        private int originalHeight = 0;
 
         private enum ThumbType { medium, small }
 
@@ -292,8 +292,8 @@ namespace ControlLibrary
                     // The bitmap is only read for its size, then disposed to release the file.
                     System.Drawing.Image image = new System.Drawing.Bitmap(textBox_ImagePath.Text);
 
-                    ow = image.Width;
-                    oh = image.Height;
+                    originalWidth = image.Width;
+                    originalHeight = image.Height;
                     image.Dispose();
                 }
 
@@ -320,12 +320,12 @@ namespace ControlLibrary
         /// The small and medium name boxes mirror each other. Setting an identical Text raises no
         /// further TextChanged, so the mirroring stops after one round.
         /// </summary>
-        private void textBox_small_TextChanged(object sender, EventArgs e)
+        private void textBox_Small_TextChanged(object sender, EventArgs e)
         {
             textBox_Medium.Text = textBox_Small.Text;
         }
 
-        private void textBox_InfoBulle_TextChanged(object sender, EventArgs e)
+        private void textBox_Medium_TextChanged(object sender, EventArgs e)
         {
             textBox_Small.Text = textBox_Medium.Text;
         }
