@@ -112,7 +112,6 @@ namespace ControlLibrary
             //réactive menu
             toolStripButton_CancelMarker.Enabled = show;
             toolStripButton_PanelGenerate.Enabled = show;
-            toolStripButton_CancelMarker.Enabled = show;
             toolStripButton_SaveMarker.Enabled = show;
         }
 
@@ -335,7 +334,7 @@ namespace ControlLibrary
             }
         }
 
-        //Active le bouton de génération des thumbs N°3
+        //Active le bouton de génération des thumbs
         private void panel_GenerateThumb1_onPathDefined()
         {
             toolStripButton_Generate.Enabled = true;
@@ -362,8 +361,6 @@ namespace ControlLibrary
         {
             try
             {
-                Uri uri;
-                Uri.TryCreate(lien, UriKind.Absolute, out uri);
                 //nouvel evenement
                 if (newEvent)
                 {
@@ -447,7 +444,7 @@ namespace ControlLibrary
             {
                 // A picked file is passed on as a successful generation with the marker's current
                 // size, so it is used without being resized.
-                panel_GenerateThumb1_onGenerateSmall(true, openFileDialog1.FileName, (decimal)_marker.SmallWidth, (decimal)_marker.SmallHeight);
+                panel_GenerateThumb1_onGenerateSmall(true, openFileDialog1.FileName, _marker.SmallWidth, _marker.SmallHeight);
             }
         }
 
@@ -458,11 +455,11 @@ namespace ControlLibrary
             openFileDialog1.FileName = string.Empty;
             if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
             {
-                panel_GenerateThumb1_onGenerateMedium(true, openFileDialog1.FileName, (decimal)_marker.MediumWidth, (decimal)_marker.MediumHeight);
+                panel_GenerateThumb1_onGenerateMedium(true, openFileDialog1.FileName, _marker.MediumWidth, _marker.MediumHeight);
             }
         }
 
-        //Affiche le panel pour régler la génération des thumbs N°2
+        //Affiche le panel pour régler la génération des thumbs
         private void toolStripButton_PanelGenerate_Click(object sender, EventArgs e)
         {
             // The generation page starts from the current medium and small sizes.
@@ -473,14 +470,14 @@ namespace ControlLibrary
             toolStripButton_CancelEvent.Visible = false;
         }
 
-        //appelle la méthode de convertion N°5
+        //appelle la méthode de convertion
         private void toolStripButton_Generate_Click(object sender, EventArgs e)
         {
             // The result comes back through onGenerateSmall and onGenerateMedium.
             panel_GenerateThumb1.Convert();
         }
 
-        //Charge l'image N°6-7
+        //Charge l'image
         private void panel_GenerateThumb1_onGenerateMedium(bool succeed, string imgPath, decimal width, decimal height)
         {
             if (succeed)
@@ -510,7 +507,7 @@ namespace ControlLibrary
                 pictureBox_Medium.BorderStyle = BorderStyle.FixedSingle;
         }
 
-        //Charge l'image N°6-7
+        //Charge l'image
         private void panel_GenerateThumb1_onGenerateSmall(bool succeed, string imgPath, decimal width, decimal height)
         {
             try
@@ -585,7 +582,7 @@ namespace ControlLibrary
         {
             // With no marker the map gets 0,0.
             if (_marker != null)
-                return (float)_marker.lat;
+                return _marker.lat;
             else
                 return 0;
         }
@@ -597,7 +594,7 @@ namespace ControlLibrary
         public float LngFromCS()
         {
             if (_marker != null)
-                return (float)_marker.lng;
+                return _marker.lng;
             else
                 return 0;
         }

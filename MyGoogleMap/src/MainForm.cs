@@ -281,7 +281,7 @@ namespace MyGoogleMap
                 {
                     // Counts the markers that hold the candidate title, apart from the one being
                     // edited. The loop ends at the first candidate with no match.
-                    num = Parameters.Values.MarkerList.Cast<Marker>().Where(m => m.title == curTitle && m.title != selectedMarkerTitle).Count();
+                    num = Parameters.Values.MarkerList.Where(m => m.title == curTitle && m.title != selectedMarkerTitle).Count();
                     if (num != 0)
                     {
                         curTitle = this._currentMarker.title + "(" + nbExist + ")";
