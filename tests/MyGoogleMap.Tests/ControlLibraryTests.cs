@@ -10,7 +10,7 @@ using Xunit;
 
 namespace MyGoogleMap.Tests
 {
-    /// <summary>The marker panel's jobs, run as MainForm runs them.</summary>
+    /// <summary>The marker panel, used as MainForm uses it.</summary>
     public class ControlLibraryTests
     {
         [Fact]

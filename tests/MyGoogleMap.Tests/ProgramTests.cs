@@ -10,7 +10,7 @@ using Xunit;
 
 namespace MyGoogleMap.Tests
 {
-    /// <summary>The program's jobs through MainForm, as Program.Main starts it.</summary>
+    /// <summary>The program through MainForm, as Program.Main starts it.</summary>
     public class ProgramTests
     {
         private static string[] menuTexts(MainForm form)
